@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Text;
 using System.Windows.Forms;
 
 internal static partial class Module1
@@ -62,7 +63,7 @@ internal static partial class Module1
 			byte* ptr = str1;
 			// The distance between the two buffers lets a single pointer step through both of
 			// them.
-			int num2 = (int)((nint)str2 - (nint)str1);
+			nint num2 = (nint)str2 - (nint)str1;
 			uint num3 = (uint)length;
 			num = length;
 			do
@@ -89,7 +90,7 @@ internal static partial class Module1
 		if (length > 0)
 		{
 			byte* ptr = str2;
-			int num2 = (int)((nint)str1 - (nint)str2);
+			nint num2 = (nint)str1 - (nint)str2;
 			uint num3 = (uint)length;
 			num = length;
 			do
@@ -129,12 +130,115 @@ internal static partial class Module1
 	}
 
 	/// <summary>
+	/// The supported protocols and their ports, in one table: a packet's label is the position,
+	/// from 1, of the first protocol whose port is its source or destination port.
+	/// </summary>
+	internal static readonly string[] protocols = { "HTTP", "FTP", "SSH", "TELNET", "SMTP", "DNS", "POP3", "IMAP" };
+
+	internal static readonly int[] ports = { 80, 21, 22, 23, 25, 53, 110, 143 };
+
+	internal static int protocol_label(int sport, int dport)
+	{
+		for (int i = 0; i < ports.Length; i++)
+		{
+			if (ports[i] == sport || ports[i] == dport)
+			{
+				return i + 1;
+			}
+		}
+		return 0;
+	}
+
+	internal unsafe delegate void packet_handler(pcap_pkthdr* header, byte* ip, int sport, int dport, byte* payload, int length);
+
+	/// <summary>
+	/// Hands every Ethernet II frame of the capture that carries IPv4 TCP or UDP to handler, with
+	/// its IP header, its ports and the payload that follows the transport header within caplen.
+	/// Other frames are skipped. Returns null, or libpcap's message when the file can't be opened
+	/// or a read fails.
+	/// </summary>
+	internal unsafe static string read_pcap(string file, packet_handler handler)
+	{
+		sbyte* errbuf = stackalloc sbyte[256];
+		PcapHandle* pcap;
+		fixed (byte* name = Encoding.UTF8.GetBytes(file + "\0"))
+		{
+			pcap = pcap_open_offline((sbyte*)name, errbuf);
+		}
+		if (pcap == null)
+		{
+			return new string(errbuf);
+		}
+		string error = null;
+		pcap_pkthdr* header;
+		byte* frame;
+		int result;
+		while ((result = pcap_next_ex(pcap, &header, &frame)) != -2)
+		{
+			if (result == -1)
+			{
+				error = new string(pcap_geterr(pcap));
+				break;
+			}
+			int caplen = (int)header->caplen;
+			// EtherType 0x0800 is IPv4; its header length is the low nibble of its first byte, in
+			// 4-byte words.
+			if (caplen < 34 || frame[12] != 8 || frame[13] != 0)
+			{
+				continue;
+			}
+			byte* ip = frame + 14;
+			int transport = 14 + (ip[0] & 15) * 4;
+			// UDP's header is 8 bytes; TCP's length is the data offset, the high nibble of byte 12.
+			int length = (ip[9] == 17) ? 8 : (ip[9] == 6 && caplen > transport + 12) ? (frame[transport + 12] >> 4) * 4 : 0;
+			if (length == 0 || caplen < transport + length)
+			{
+				continue;
+			}
+			handler(header, ip, frame[transport] << 8 | frame[transport + 1], frame[transport + 2] << 8 | frame[transport + 3], frame + transport + length, caplen - transport - length);
+		}
+		pcap_close(pcap);
+		return error;
+	}
+
+	/// <summary>
+	/// The payload's byte shares as a libsvm row from malloc, which the caller frees: node v + 1
+	/// holds the count of byte v over length for every v that occurs, indices ascending, closed by
+	/// index -1. Example: "AAB" gives (66, 0.667), (67, 0.333), (-1).
+	/// </summary>
+	internal unsafe static svm_node* features(byte* payload, int length)
+	{
+		int[] counts = new int[256];
+		int used = 0;
+		for (int i = 0; i < length; i++)
+		{
+			if (counts[payload[i]]++ == 0)
+			{
+				used++;
+			}
+		}
+		svm_node* row = (svm_node*)malloc((uint)((used + 1) * sizeof(svm_node)));
+		svm_node* node = row;
+		for (int v = 0; v < 256; v++)
+		{
+			if (counts[v] != 0)
+			{
+				node->index = v + 1;
+				node->value = (double)counts[v] / length;
+				node++;
+			}
+		}
+		node->index = -1;
+		return row;
+	}
+
+	/// <summary>
 	/// Windows Forms needs a single-threaded apartment on the UI thread. Both Application settings
 	/// must run before any window is created, or SetCompatibleTextRenderingDefault throws
 	/// InvalidOperationException. Run blocks until the main form closes, and then 0 is returned.
 	/// </summary>
 	[STAThread]
-	internal static int main(string[] args)
+	internal static int Main(string[] args)
 	{
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(defaultValue: false);
@@ -956,25 +1060,45 @@ internal static partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* A_0);
 
-	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[DllImport("wpcap", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "pcap_close", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void pcap_close(PcapHandle* A_0);
 
-	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[DllImport("wpcap", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "pcap_geterr", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte* pcap_geterr(PcapHandle* A_0);
 
-	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[DllImport("wpcap", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "pcap_next_ex", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int pcap_next_ex(PcapHandle* A_0, pcap_pkthdr** A_1, byte** A_2);
 
-	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[DllImport("wpcap", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "pcap_open_offline", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern PcapHandle* pcap_open_offline(sbyte* A_0, sbyte* A_1);
+
+	[DllImport("libsvm", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "svm_train", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern svm_model* svm_train(svm_problem* prob, svm_parameter* param);
+
+	[DllImport("libsvm", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "svm_save_model", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int svm_save_model(string model_file_name, svm_model* model);
+
+	[DllImport("libsvm", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "svm_load_model", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern svm_model* svm_load_model(string model_file_name);
+
+	[DllImport("libsvm", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "svm_predict_probability", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern double svm_predict_probability(svm_model* model, svm_node* x, double* prob_estimates);
+
+	[DllImport("libsvm", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "svm_free_and_destroy_model", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void svm_free_and_destroy_model(ref svm_model* model_ptr_ptr);
 
 	[DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "_getcwd", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1045,6 +1169,31 @@ internal static partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* @new(uint A_0);
+
+	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void adq(Solver* A_0, int l, QMatrix* Q, double* p, sbyte* y, double* alpha, double Cp, double Cn, double eps, Solver.SolutionInfo* si, int shrinking);
+
+	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void aaq();
+
+	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern data* aas(NativeTypes.NativeSlot* A_0, uint _Count);
+
+	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void aav();
+
+	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern NativeTypes.NativeResource* aax(NativeTypes.NativeCell* A_0, uint _Count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "??3@YAXPAX@Z", SetLastError = true)]
