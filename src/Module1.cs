@@ -1205,7 +1205,7 @@ internal static partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void ExceptionDestroy(NativeTypes.exception* A_0);
 
-	[DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "??4exception@std@@QAEAAV01@ABV01@@Z", SetLastError = true)]
+	[DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "??0exception@std@@QAE@ABQBD@Z", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern NativeTypes.exception* ExceptionConstruct(NativeTypes.exception* A_0, sbyte** A_1);

@@ -128,7 +128,7 @@ namespace Protocal
             // Loading replaces the previous selection rather than adding to it, so only the most
             // recent dialog's files are processed.
             this.strargs.Clear();
-            OpenFileDialog op = new OpenFileDialog();
+            using OpenFileDialog op = new OpenFileDialog();
             op.Filter = ".pcap format|*.pcap";
             op.Multiselect = true;
             if (op.ShowDialog() == DialogResult.OK)
@@ -149,7 +149,7 @@ namespace Protocal
         {
             this.textBox2.Clear();
             this.trargs.Clear();
-            OpenFileDialog op = new OpenFileDialog();
+            using OpenFileDialog op = new OpenFileDialog();
             op.Filter = ".pcap format|*.pcap";
             op.Multiselect = true;
             if (op.ShowDialog() == DialogResult.OK)
@@ -273,7 +273,7 @@ namespace Protocal
 
         private void saveFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SaveFileDialog sv = new SaveFileDialog();
+            using SaveFileDialog sv = new SaveFileDialog();
             sv.Filter = "XML file|*.xml";
             if (sv.ShowDialog() == DialogResult.OK)
             {
