@@ -156,7 +156,6 @@ namespace Protocal
             {
                 trargs.AddRange(op.FileNames);
                 train(trargs);
-                trargs.Clear();
             }
         }
 
