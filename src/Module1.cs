@@ -366,11 +366,11 @@ internal static partial class Module1
 		// 4,294,943,040. VectorMaxSize and SlotMaxSize return the same bound.
 		if (142860u < _Capacity)
 		{
-			aaq();
+			VectorLengthError();
 		}
 		// first and last start equal, so the buffer is reserved but holds no elements yet. End of
 		// capacity is buffer + count · 30064.
-		data* buffer = aas((NativeTypes.NativeSlot*)A_0, _Capacity);
+		data* buffer = SlotAllocate((NativeTypes.NativeSlot*)A_0, _Capacity);
 		*(int*)((nint)A_0 + 4) = (int)buffer;
 		*(int*)((nint)A_0 + 8) = (int)buffer;
 		*(int*)((nint)A_0 + 12) = (int)((int)_Capacity * 30064 + (nint)buffer);
@@ -418,9 +418,9 @@ internal static partial class Module1
 		// fits in 32 bits. StringVectorMaxSize and CellMaxSize return the same bound.
 		if (153391689u < _Capacity)
 		{
-			aav();
+			StringVectorLengthError();
 		}
-		NativeTypes.NativeResource* buffer = aax((NativeTypes.NativeCell*)A_0, _Capacity);
+		NativeTypes.NativeResource* buffer = CellAllocate((NativeTypes.NativeCell*)A_0, _Capacity);
 		*(int*)((nint)A_0 + 4) = (int)buffer;
 		*(int*)((nint)A_0 + 8) = (int)buffer;
 		*(int*)((nint)A_0 + 12) = (int)((int)_Capacity * 28 + (nint)buffer);
@@ -882,12 +882,12 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// si is stored on the solver at offset 88 before adq runs with the same arguments.
+	/// si is stored on the solver at offset 88 before SolverSolve runs with the same arguments.
 	/// </summary>
 	internal unsafe static void SolverNuSolve(Solver_NU* A_0, int l, QMatrix* Q, double* p, sbyte* y, double* alpha, double Cp, double Cn, double eps, Solver.SolutionInfo* si, int shrinking)
 	{
 		*(int*)((nint)A_0 + 88) = (int)si;
-		adq((Solver*)A_0, l, Q, p, y, alpha, Cp, Cn, eps, si, shrinking);
+		SolverSolve((Solver*)A_0, l, Q, p, y, alpha, Cp, Cn, eps, si, shrinking);
 	}
 
 	internal unsafe static float* SvcGetQD(SvcQMatrix* A_0)
@@ -1173,27 +1173,27 @@ internal static partial class Module1
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void adq(Solver* A_0, int l, QMatrix* Q, double* p, sbyte* y, double* alpha, double Cp, double Cn, double eps, Solver.SolutionInfo* si, int shrinking);
+	internal unsafe static extern void SolverSolve(Solver* A_0, int l, QMatrix* Q, double* p, sbyte* y, double* alpha, double Cp, double Cn, double eps, Solver.SolutionInfo* si, int shrinking);
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void aaq();
+	internal static extern void VectorLengthError();
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern data* aas(NativeTypes.NativeSlot* A_0, uint _Count);
+	internal unsafe static extern data* SlotAllocate(NativeTypes.NativeSlot* A_0, uint _Count);
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void aav();
+	internal static extern void StringVectorLengthError();
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern NativeTypes.NativeResource* aax(NativeTypes.NativeCell* A_0, uint _Count);
+	internal unsafe static extern NativeTypes.NativeResource* CellAllocate(NativeTypes.NativeCell* A_0, uint _Count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "??3@YAXPAX@Z", SetLastError = true)]
