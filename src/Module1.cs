@@ -27,12 +27,12 @@ internal static partial class Module1
 	/// </summary>
 	internal unsafe static sbyte* LogicErrorWhat(NativeTypes.logic_error* A_0)
 	{
-		return StringCStr((NativeTypes.NativeResource*)((nint)A_0 + 12));
+		return StringCStr((NativeTypes.basic_string*)((nint)A_0 + 12));
 	}
 
 	internal unsafe static sbyte* RuntimeErrorWhat(NativeTypes.runtime_error* A_0)
 	{
-		return StringCStr((NativeTypes.NativeResource*)((nint)A_0 + 12));
+		return StringCStr((NativeTypes.basic_string*)((nint)A_0 + 12));
 	}
 
 	/// <summary>
@@ -420,7 +420,7 @@ internal static partial class Module1
 		{
 			StringVectorLengthError();
 		}
-		NativeTypes.NativeResource* buffer = CellAllocate((NativeTypes.NativeCell*)A_0, _Capacity);
+		NativeTypes.basic_string* buffer = CellAllocate((NativeTypes.NativeCell*)A_0, _Capacity);
 		*(int*)((nint)A_0 + 4) = (int)buffer;
 		*(int*)((nint)A_0 + 8) = (int)buffer;
 		*(int*)((nint)A_0 + 12) = (int)((int)_Capacity * 28 + (nint)buffer);
@@ -436,12 +436,12 @@ internal static partial class Module1
 		uint first = (uint)(*(int*)((nint)A_0 + 4));
 		if (first != 0)
 		{
-			NativeTypes.NativeResource* last = (NativeTypes.NativeResource*)(*(int*)((nint)A_0 + 8));
-			NativeTypes.NativeResource* item = (NativeTypes.NativeResource*)first;
+			NativeTypes.basic_string* last = (NativeTypes.basic_string*)(*(int*)((nint)A_0 + 8));
+			NativeTypes.basic_string* item = (NativeTypes.basic_string*)first;
 			while ((nint)item != (nint)last)
 			{
 				StringDestroy(item);
-				item = (NativeTypes.NativeResource*)((nint)item + 28);
+				item = (NativeTypes.basic_string*)((nint)item + 28);
 			}
 			delete((void*)(*(int*)((nint)A_0 + 4)));
 		}
@@ -496,7 +496,7 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool SentryIsOk(NativeTypes.StreamBuffer.sentry* A_0)
+	internal unsafe static bool SentryIsOk(NativeTypes.basic_ostream.sentry* A_0)
 	{
 		// The sentry's flag is the byte at offset 4.
 		return *(byte*)((nint)A_0 + 4) != 0;
@@ -528,17 +528,17 @@ internal static partial class Module1
 		return 153391689u;
 	}
 
-	internal unsafe static void StringVectorDestroyRange(NativeTypes.StringBase* A_0, NativeTypes.NativeResource* _First, NativeTypes.NativeResource* _Last)
+	internal unsafe static void StringVectorDestroyRange(NativeTypes.StringBase* A_0, NativeTypes.basic_string* _First, NativeTypes.basic_string* _Last)
 	{
-		NativeTypes.NativeResource* item = _First;
+		NativeTypes.basic_string* item = _First;
 		while ((nint)item != (nint)_Last)
 		{
 			StringDestroy(item);
-			item = (NativeTypes.NativeResource*)((nint)item + 28);
+			item = (NativeTypes.basic_string*)((nint)item + 28);
 		}
 	}
 
-	internal unsafe static void CellDeallocate(NativeTypes.NativeCell* A_0, NativeTypes.NativeResource* _Ptr, uint A_2)
+	internal unsafe static void CellDeallocate(NativeTypes.NativeCell* A_0, NativeTypes.basic_string* _Ptr, uint A_2)
 	{
 		delete((void*)_Ptr);
 	}
@@ -613,13 +613,13 @@ internal static partial class Module1
 	{
 	}
 
-	internal unsafe static void DestroyStringRange(NativeTypes.NativeResource* _First, NativeTypes.NativeResource* _Last, NativeTypes.NativeCell* _Al)
+	internal unsafe static void DestroyStringRange(NativeTypes.basic_string* _First, NativeTypes.basic_string* _Last, NativeTypes.NativeCell* _Al)
 	{
-		NativeTypes.NativeResource* item = _First;
+		NativeTypes.basic_string* item = _First;
 		while ((nint)item != (nint)_Last)
 		{
 			StringDestroy(item);
-			item = (NativeTypes.NativeResource*)((nint)item + 28);
+			item = (NativeTypes.basic_string*)((nint)item + 28);
 		}
 	}
 
@@ -647,17 +647,17 @@ internal static partial class Module1
 	{
 	}
 
-	internal unsafe static NativeTypes._Nonscalar_ptr_iterator_tag StringPointerCategory(NativeTypes.NativeResource** A_0, NativeTypes.NativeResource** A_1)
+	internal unsafe static NativeTypes._Nonscalar_ptr_iterator_tag StringPointerCategory(NativeTypes.basic_string** A_0, NativeTypes.basic_string** A_1)
 	{
 		return default(NativeTypes._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void DestroyStringRange(NativeTypes.NativeResource* _First, NativeTypes.NativeResource* _Last, NativeTypes.NativeCell* _Al, NativeTypes._Nonscalar_ptr_iterator_tag A_3)
+	internal unsafe static void DestroyStringRange(NativeTypes.basic_string* _First, NativeTypes.basic_string* _Last, NativeTypes.NativeCell* _Al, NativeTypes._Nonscalar_ptr_iterator_tag A_3)
 	{
 		while ((nint)_First != (nint)_Last)
 		{
 			StringDestroy(_First);
-			_First = (NativeTypes.NativeResource*)((nint)_First + 28);
+			_First = (NativeTypes.basic_string*)((nint)_First + 28);
 		}
 	}
 
@@ -665,7 +665,7 @@ internal static partial class Module1
 	{
 	}
 
-	internal unsafe static void CellDestroy(NativeTypes.NativeCell* A_0, NativeTypes.NativeResource* _Ptr)
+	internal unsafe static void CellDestroy(NativeTypes.NativeCell* A_0, NativeTypes.basic_string* _Ptr)
 	{
 		StringDestroy(_Ptr);
 	}
@@ -679,7 +679,7 @@ internal static partial class Module1
 	{
 	}
 
-	internal unsafe static void DestroyString(NativeTypes.NativeResource* _Ptr)
+	internal unsafe static void DestroyString(NativeTypes.basic_string* _Ptr)
 	{
 		StringDestroy(_Ptr);
 	}
@@ -688,7 +688,7 @@ internal static partial class Module1
 	/// Bit 0 of A_1 decides whether the storage is released after the string is destroyed. Without
 	/// that bit the object is only torn down in place. The pointer is returned either way.
 	/// </summary>
-	internal unsafe static void* StringDeletingDestructor(NativeTypes.NativeResource* A_0, uint A_1)
+	internal unsafe static void* StringDeletingDestructor(NativeTypes.basic_string* A_0, uint A_1)
 	{
 		StringDestroy(A_0);
 		if ((A_1 & 1) != 0)
@@ -1193,7 +1193,7 @@ internal static partial class Module1
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern NativeTypes.NativeResource* CellAllocate(NativeTypes.NativeCell* A_0, uint _Count);
+	internal unsafe static extern NativeTypes.basic_string* CellAllocate(NativeTypes.NativeCell* A_0, uint _Count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "??3@YAXPAX@Z", SetLastError = true)]
@@ -1375,7 +1375,7 @@ internal static partial class Module1
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe NativeTypes.StreamBuffer* StreamEndLine(NativeTypes.StreamBuffer* p0);
+	public static extern unsafe NativeTypes.basic_ostream* StreamEndLine(NativeTypes.basic_ostream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1385,57 +1385,57 @@ internal static partial class Module1
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe NativeTypes.NativeResource* StringConstruct(NativeTypes.NativeResource* p0, NativeTypes.NativeResource* p1);
+	public static extern unsafe NativeTypes.basic_string* StringConstruct(NativeTypes.basic_string* p0, NativeTypes.basic_string* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe NativeTypes.NativeResource* StringConstruct(NativeTypes.NativeResource* p0, sbyte* p1);
+	public static extern unsafe NativeTypes.basic_string* StringConstruct(NativeTypes.basic_string* p0, sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe void StringDestroy(NativeTypes.NativeResource* p0);
+	public static extern unsafe void StringDestroy(NativeTypes.basic_string* p0);
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* StringCharAt(NativeTypes.NativeResource* p0, uint p1);
+	public static extern unsafe sbyte* StringCharAt(NativeTypes.basic_string* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe sbyte* StringCStr(NativeTypes.NativeResource* p0);
+	public static extern unsafe sbyte* StringCStr(NativeTypes.basic_string* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe uint StringSize(NativeTypes.NativeResource* p0);
+	public static extern unsafe uint StringSize(NativeTypes.basic_string* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe void StreamSetState(NativeTypes.StreamObject* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	public static extern unsafe void StreamSetState(NativeTypes.basic_ios* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe NativeTypes.StreamFormat* StreamFormatOf(NativeTypes.StreamObject* p0);
+	public static extern unsafe NativeTypes.basic_streambuf* StreamFormatOf(NativeTypes.basic_ios* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe NativeTypes.StreamBuffer* StreamWrite(NativeTypes.StreamBuffer* p0, int p1);
+	public static extern unsafe NativeTypes.basic_ostream* StreamWrite(NativeTypes.basic_ostream* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe NativeTypes.StreamBuffer* StreamWrite(NativeTypes.StreamBuffer* p0, double p1);
+	public static extern unsafe NativeTypes.basic_ostream* StreamWrite(NativeTypes.basic_ostream* p0, double p1);
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe NativeTypes.StreamBuffer* StreamFlush(NativeTypes.StreamBuffer* p0);
+	public static extern unsafe NativeTypes.basic_ostream* StreamFlush(NativeTypes.basic_ostream* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1460,17 +1460,17 @@ internal static partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe int FormatPutChar(NativeTypes.StreamFormat* p0, sbyte p1);
+	public static extern unsafe int FormatPutChar(NativeTypes.basic_streambuf* p0, sbyte p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe void FormatDestroy(NativeTypes.StreamFormat* p0);
+	public static extern unsafe void FormatDestroy(NativeTypes.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe sbyte StreamFillChar(NativeTypes.StreamObject* p0);
+	public static extern unsafe sbyte StreamFillChar(NativeTypes.basic_ios* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
@@ -1480,22 +1480,22 @@ internal static partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe void FormatReset(NativeTypes.StreamFormat* p0);
+	public static extern unsafe void FormatReset(NativeTypes.basic_streambuf* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe NativeTypes.StreamBuffer* StreamTie(NativeTypes.StreamObject* p0);
+	public static extern unsafe NativeTypes.basic_ostream* StreamTie(NativeTypes.basic_ios* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
-	public static extern unsafe void StreamFinish(NativeTypes.StreamBuffer* p0);
+	public static extern unsafe void StreamFinish(NativeTypes.basic_ostream* p0);
 
 	[DllImport("DUMMY.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = true, EntryPoint = "?", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int FormatPutChars(NativeTypes.StreamFormat* p0, sbyte* p1, int p2);
+	public static extern unsafe int FormatPutChars(NativeTypes.basic_streambuf* p0, sbyte* p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

@@ -4,16 +4,9 @@ internal static class NativeTypes
 {
 	internal struct ContainerBase { }
 	internal struct NativeCell { }
-	internal struct NativeResource { }
 	internal struct NativeSlot { }
 	internal struct NativeSpan { }
 	internal struct NativeValue { }
-	internal struct StreamBuffer
-	{
-		internal struct sentry { }
-	}
-	internal struct StreamFormat { }
-	internal struct StreamObject { }
 	internal struct StreamState { }
 	internal struct StringAllocatorRef { }
 	internal struct StringBase { }
@@ -26,6 +19,13 @@ internal static class NativeTypes
 	internal struct _Nonscalar_ptr_iterator_tag { }
 	internal struct _Unchanged_checked_iterator_base_type_tag { }
 	internal struct _Undefined_move_tag { }
+	internal struct basic_ios { }
+	internal struct basic_ostream
+	{
+		internal struct sentry { }
+	}
+	internal struct basic_streambuf { }
+	internal struct basic_string { }
 	internal struct exception { }
 	internal struct ios_base { }
 	internal struct logic_error { }
