@@ -57,25 +57,25 @@ internal static partial class Module1
 	/// </summary>
 	internal unsafe static sbyte* uchartostr(byte* str1, int length, sbyte* str2)
 	{
-		int num = 0;
+		int copied = 0;
 		if (length > 0)
 		{
 			byte* ptr = str1;
 			// The distance between the two buffers lets a single pointer step through both of
 			// them.
-			nint num2 = (nint)str2 - (nint)str1;
-			uint num3 = (uint)length;
-			num = length;
+			nint distance = (nint)str2 - (nint)str1;
+			uint remaining = (uint)length;
+			copied = length;
 			do
 			{
 				byte b = *ptr;
-				*(sbyte*)((nint)ptr + num2) = ((b >= 128 || b <= 0) ? ((sbyte)42) : ((sbyte)b));
+				*(sbyte*)((nint)ptr + distance) = ((b >= 128 || b <= 0) ? ((sbyte)42) : ((sbyte)b));
 				ptr++;
-				num3--;
+				remaining--;
 			}
-			while (num3 != 0);
+			while (remaining != 0);
 		}
-		((sbyte*)((nint)str2 + num))[0] = 0;
+		str2[copied] = 0;
 		return str2;
 	}
 
@@ -86,22 +86,22 @@ internal static partial class Module1
 	/// </summary>
 	internal unsafe static void pay_atama(byte* str1, int length, byte* str2)
 	{
-		int num = 0;
+		int copied = 0;
 		if (length > 0)
 		{
 			byte* ptr = str2;
-			nint num2 = (nint)str1 - (nint)str2;
-			uint num3 = (uint)length;
-			num = length;
+			nint distance = (nint)str1 - (nint)str2;
+			uint remaining = (uint)length;
+			copied = length;
 			do
 			{
-				ptr[0] = ptr[num2];
+				ptr[0] = ptr[distance];
 				ptr++;
-				num3--;
+				remaining--;
 			}
-			while (num3 != 0);
+			while (remaining != 0);
 		}
-		((sbyte*)((nint)str2 + num))[0] = 0;
+		str2[copied] = 0;
 	}
 
 	/// <summary>
@@ -111,22 +111,22 @@ internal static partial class Module1
 	/// </summary>
 	internal unsafe static void string_silme(sbyte* str1, int length, sbyte* str2, int baslangic)
 	{
-		int num = 0;
+		int copied = 0;
 		if (baslangic < length)
 		{
-			int num2 = baslangic;
-			// Shifting str2 back by baslangic lets the same index num2 address both the source and
+			int index = baslangic;
+			// Shifting str2 back by baslangic lets the same index address both the source and
 			// the destination.
-			sbyte* ptr = (sbyte*)((nint)str2 - baslangic);
+			sbyte* ptr = str2 - baslangic;
 			do
 			{
-				((sbyte*)((nint)ptr + num2))[0] = ((sbyte*)((nint)num2 + (nint)str1))[0];
-				num++;
-				num2++;
+				ptr[index] = str1[index];
+				copied++;
+				index++;
 			}
-			while (num2 < length);
+			while (index < length);
 		}
-		((sbyte*)((nint)str2 + num))[0] = 0;
+		str2[copied] = 0;
 	}
 
 	/// <summary>
