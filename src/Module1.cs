@@ -438,7 +438,7 @@ internal static partial class Module1
 		{
 			NativeTypes.basic_string* last = (NativeTypes.basic_string*)(*(int*)((nint)A_0 + 8));
 			NativeTypes.basic_string* item = (NativeTypes.basic_string*)first;
-			while ((nint)item != (nint)last)
+			while (item != last)
 			{
 				StringDestroy(item);
 				item = (NativeTypes.basic_string*)((nint)item + 28);
@@ -520,7 +520,7 @@ internal static partial class Module1
 	/// </summary>
 	internal unsafe static void SlotDeallocate(NativeTypes.NativeSlot* A_0, data* _Ptr, uint A_2)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static uint StringVectorMaxSize(NativeTypes.StringBase* A_0)
@@ -531,7 +531,7 @@ internal static partial class Module1
 	internal unsafe static void StringVectorDestroyRange(NativeTypes.StringBase* A_0, NativeTypes.basic_string* _First, NativeTypes.basic_string* _Last)
 	{
 		NativeTypes.basic_string* item = _First;
-		while ((nint)item != (nint)_Last)
+		while (item != _Last)
 		{
 			StringDestroy(item);
 			item = (NativeTypes.basic_string*)((nint)item + 28);
@@ -540,7 +540,7 @@ internal static partial class Module1
 
 	internal unsafe static void CellDeallocate(NativeTypes.NativeCell* A_0, NativeTypes.basic_string* _Ptr, uint A_2)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static NativeTypes.VectorConstIterator* ConstIteratorInit(NativeTypes.VectorConstIterator* A_0, data* _Ptr, NativeTypes._Container_base* _Pvector)
@@ -616,7 +616,7 @@ internal static partial class Module1
 	internal unsafe static void DestroyStringRange(NativeTypes.basic_string* _First, NativeTypes.basic_string* _Last, NativeTypes.NativeCell* _Al)
 	{
 		NativeTypes.basic_string* item = _First;
-		while ((nint)item != (nint)_Last)
+		while (item != _Last)
 		{
 			StringDestroy(item);
 			item = (NativeTypes.basic_string*)((nint)item + 28);
@@ -654,7 +654,7 @@ internal static partial class Module1
 
 	internal unsafe static void DestroyStringRange(NativeTypes.basic_string* _First, NativeTypes.basic_string* _Last, NativeTypes.NativeCell* _Al, NativeTypes._Nonscalar_ptr_iterator_tag A_3)
 	{
-		while ((nint)_First != (nint)_Last)
+		while (_First != _Last)
 		{
 			StringDestroy(_First);
 			_First = (NativeTypes.basic_string*)((nint)_First + 28);
@@ -693,9 +693,9 @@ internal static partial class Module1
 		StringDestroy(A_0);
 		if ((A_1 & 1) != 0)
 		{
-			delete((void*)A_0);
+			delete(A_0);
 		}
-		return (void*)A_0;
+		return A_0;
 	}
 
 	/// <summary>
@@ -911,9 +911,9 @@ internal static partial class Module1
 		free((void*)(*(int*)((nint)A_0 + 8)));
 		if ((A_1 & 1) != 0)
 		{
-			delete((void*)A_0);
+			delete(A_0);
 		}
-		return (void*)A_0;
+		return A_0;
 	}
 
 	internal unsafe static float* OneClassGetQD(ONE_CLASS_Q* A_0)

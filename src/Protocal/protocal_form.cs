@@ -116,7 +116,7 @@ namespace Protocal
         {
             // Only the pointer is stored; the memory it points to stays owned by the caller and
             // must outlive its use through argg.
-            argg = (sbyte*)arg1;
+            argg = arg1;
         }
         private void stopToolStripMenuItem_Click(object sender, EventArgs e)
         {
