@@ -67,10 +67,9 @@ namespace Protocal
         /// </summary>
         private void DisposeComponents()
         {
-            Container container = components;
-            if (container != null)
+            if (components != null)
             {
-                ((IDisposable)container).Dispose();
+                components.Dispose();
             }
         }
 
@@ -92,8 +91,7 @@ namespace Protocal
             {
                 // Files are handled one at a time on the UI thread in the order the dialog
                 // returned them, so the form does not respond until every file is processed.
-                int count = strargs.Count;
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < strargs.Count; i++)
                 {
                     prot(strargs[i]);
                 }
@@ -133,11 +131,9 @@ namespace Protocal
             op.Multiselect = true;
             if (op.ShowDialog() == DialogResult.OK)
             {
-                int length = op.FileNames.Length;
-                for (int i = 0; i < length; i++)
+                for (int i = 0; i < op.FileNames.Length; i++)
                 {
-                    string ss = op.FileNames[i];
-                    strargs.Add(ss);
+                    strargs.Add(op.FileNames[i]);
                 }
                 // Index 0 always exists here because a dialog closed with OK has at least one file
                 // name.
