@@ -131,10 +131,7 @@ namespace Protocal
             op.Multiselect = true;
             if (op.ShowDialog() == DialogResult.OK)
             {
-                for (int i = 0; i < op.FileNames.Length; i++)
-                {
-                    strargs.Add(op.FileNames[i]);
-                }
+                strargs.AddRange(op.FileNames);
                 // Index 0 always exists here because a dialog closed with OK has at least one file
                 // name.
                 MessageBox.Show(strargs[0]);
